@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 
 namespace Trainer
@@ -6,7 +7,7 @@ namespace Trainer
 	/// Abstrat reader.
 	/// A parent class to readers.
 	/// </summary>
-	public abstract class AbstractReader
+	public abstract class AbstractReader : IDisposable
 	{
 		/// <summary>
 		/// The reader.
@@ -41,6 +42,13 @@ namespace Trainer
 			FileInfo info = new FileInfo(filename);
 			this.size = info.Length;
 			this.position = 0;
+		}
+
+		/// <summary>
+		/// Closes the file.
+		/// </summary>
+		public void Dispose() {
+			reader.Dispose();
 		}
 
 		/// <summary>

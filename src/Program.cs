@@ -13,7 +13,7 @@ namespace Trainer
 		/// Filename.
 		/// </param>		
 		public static void AddCorpusToKnowledge(string filename) {
-			CorpusReader reader = new CorpusReader(filename);
+			using CorpusReader reader = new CorpusReader(filename);
 			DBConnector db = DBConnector.GetInstance();
 			Observation observation;
 			double progress = 0;

@@ -35,7 +35,10 @@ namespace Trainer
 		public void CorpusIsCountedIntoKnowledge()
 		{
 			long shared = Count("testfjord", "alfa"), other = Count("alfa", "beta");
-			MainClass.AddCorpusToKnowledge(WriteFile("TestFjord\nalfa\n$.\ntestfjord\nalfa\nbeta\n$!\n"));
+			string path = WriteFile("TestFjord\nalfa\n$.\ntestfjord\nalfa\nbeta\n$!\n");
+			MainClass.AddCorpusToKnowledge(path);
+			// The corpus file is closed again: no open handle keeps it from being opened alone.
+			File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
 			Assert.Equal(shared + 2, Count("testfjord", "alfa"));
 			Assert.Equal(other + 1, Count("alfa", "beta"));
 			Assert.Equal("MyISAM", Query("SELECT ENGINE FROM information_schema.TABLES WHERE TABLE_SCHEMA = 'trofast' AND TABLE_NAME = 'knowledge'"));
