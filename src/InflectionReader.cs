@@ -18,15 +18,15 @@ namespace Trainer
 		/// </returns>
 		public string GetNextString() {
 			while (true) {
-				string s = ReadLine();
-				if (s == null)
+				string line = ReadLine();
+				if (line == null)
 					return null;
 				
 				// Only lines that have a second tab-separated column count. Any other line is
 				// skipped, and the second column is returned.
-				string[] sa = s.Split ('\t');
-				if (sa.Length >= 2)
-					return sa[1];
+				string[] columns = line.Split ('\t');
+				if (columns.Length >= 2)
+					return columns[1];
 			}
 		}
 	}
