@@ -4,7 +4,7 @@ using System.IO;
 namespace Trainer
 {
 	/// <summary>
-	/// Abstrat reader.
+	/// Abstract reader.
 	/// A parent class to readers.
 	/// </summary>
 	public abstract class AbstractReader : IDisposable
